@@ -9,8 +9,8 @@ namespace LORVETRO.NetNetLicenseBL
     /// <summary>
     /// Reads one decrypted licence into the member properties and two tables: dtLicenseDetails
     /// holds one row per feature value, and dtProductMACAddress holds one row per product and
-    /// hardware address pair. The public tables and fields keep their contents between reads except
-    /// where ReadLicense clears them.
+    /// hardware address pair. ReadLicense empties both tables before each read; the member fields
+    /// keep their values until a licence sets them again.
     /// </summary>
     public class LicenseViewer
     {
@@ -293,8 +293,9 @@ namespace LORVETRO.NetNetLicenseBL
         /// </summary>
         public bool ReadLicense(string strLicensePath)
         {
-            // Only the feature table is emptied before a read.
+            // Both tables are emptied before a read.
             dtLicenseDetails.Rows.Clear();
+            dtProductMACAddress.Rows.Clear();
             string licenseText = string.Empty;
             string strLicense = string.Empty;
             string strPassphraseKey;
@@ -510,6 +511,7 @@ namespace LORVETRO.NetNetLicenseBL
                 case "617":
                 case "618":
                 case "619":
+                case "620":
                 case "621":
                 case "622":
                 case "623":
