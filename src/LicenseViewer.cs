@@ -372,15 +372,16 @@ namespace LORVETRO.NetNetLicenseBL
                 {
                     // A feature value has the form "value#expiry". Text after a second '#' is
                     // ignored. For example, "1$3#D" for id 536 gives the value "1$3" and the
-                    // expiry "D".
+                    // expiry "D". A value without '#' gives no row, so it cannot take the value
+                    // and expiry of the feature read before it.
                     if (strValue.Contains("#"))
                     {
                         MappedConfigKey = strValue.Split(new char[] { '#' })[0].Trim();
                         strExpiryDate = strValue.Split(new char[] { '#' })[1].Trim();
+                        // The part before '#' is what gets converted into the Feature Value column,
+                        // even though the variable is named MappedConfigKey.
+                        AddFeatureToDataTable(strKey, strExpiryDate, MappedConfigKey);
                     }
-                    // The part before '#' is what gets converted into the Feature Value column,
-                    // even though the variable is named MappedConfigKey.
-                    AddFeatureToDataTable(strKey, strExpiryDate, MappedConfigKey);
                 }
 
             }

@@ -37,7 +37,7 @@ namespace LORVETRO.NetNetLicenseBL.Tests
         [Fact]
         public void ReadLicense_FillsMemberFieldsAndBothTables()
         {
-            string strPath = LicenceFiles.Write(strHeader + "506=1#AA-BB$CC-DD`2#EE-FF|514=1#31-Dec-2099|515=0#31-Dec-2099|536=1$3$7#15-Jun-2098|620=1#31-Dec-2099", LicenceFiles.ViewerPassphrase);
+            string strPath = LicenceFiles.Write(strHeader + "506=1#AA-BB$CC-DD`2#EE-FF|514=1#31-Dec-2099|516=1|515=0#31-Dec-2099|536=1$3$7#15-Jun-2098|620=1#31-Dec-2099", LicenceFiles.ViewerPassphrase);
             LicenseViewer objViewer = new LicenseViewer();
 
             Assert.True(objViewer.ReadLicense(strPath));
@@ -46,6 +46,7 @@ namespace LORVETRO.NetNetLicenseBL.Tests
             Assert.Equal("31-Dec-2099", objViewer.LicenseExpiryDate);
             Assert.Equal(new[] { "ON" }, Values(objViewer, "Net.Net - Bulk Order Entry"));
             Assert.Equal(new[] { "OFF" }, Values(objViewer, "Net.Net - Alerts"));
+            Assert.Empty(Values(objViewer, "Net.Net - Additional Tab in Net.Net"));
             Assert.Equal(new[] { "NSE", "BSE", "7" }, Values(objViewer, "IPO - Exchange Wise Bid Entry"));
             Assert.Equal(new[] { "ON" }, Values(objViewer, "Dealer Wise Real Time Trade Msg"));
             Assert.Equal(6, objViewer.dtLicenseDetails.Rows.Count);
