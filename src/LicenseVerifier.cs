@@ -343,7 +343,7 @@ namespace LORVETRO.NetNetLicenseBL
             AddToLicensingOFFeatureList("519", "COMBINEDDEPTH_STATUS", "1", "OFF", true);
             AddToLicensingOFFeatureList("520", "LIVEZILLA_SUPPORT", "1", "OFF", true);
             AddToLicensingOFFeatureList("521", "ADDENDUM_NOTICE_DISPLAY_FLAG", "1", "OFF", true);
-            AddToLicensingOFFeatureList("524", "ADVANCE_CHART", "Y", "N",true); /*Do not change values*/
+            AddToLicensingOFFeatureList("524", "ADVANCE_CHART", "1", "N",true); /*"1" converts to "Y"*/
             AddToLicensingOFFeatureList("525", "CONST_SOR_ALLOWED", "1", "OFF", true);
             AddToLicensingOFFeatureList("526", "CONST_NEWS_ALLOWED", "1", "OFF", true);
             AddToLicensingOFFeatureList("526", "CONST_IWIN_NEWS_ALLOWED", "1", "OFF", true);
@@ -430,7 +430,7 @@ namespace LORVETRO.NetNetLicenseBL
             AddToLicensingOFFeatureList("631", "RECO_ALLOWED_EXCHANGES", "NSEEQ$NSEFAO$NSECDS", "", true);
             AddToLicensingOFFeatureList("632", "Third_Party_Module", "OFF", "OFF", true);
             AddToLicensingOFFeatureList("630", "MF_BSE_STARMF_ONLINE_MODE", "0", "OFF", true);
-            AddToLicensingOFFeatureList("6300", "FREE_DATA", "0", "0", true);
+            AddToLicensingOFFeatureList("6300", "FREE_DATA_SOURCE", "0", "0", true);
             AddToLicensingOFFeatureList("6301", "CALL_2_TRADE", "0", "OFF", true);
             AddToLicensingOFFeatureList("6302", "GUEST_LOGIN", "0", "OFF", true);
             AddToLicensingOFFeatureList("6303", "BRANCH_LOCATOR", "0", "OFF", true);
@@ -898,6 +898,9 @@ namespace LORVETRO.NetNetLicenseBL
 
                 case "631": //RECO_ALLOWED_EXCHANGES
                     strProcessedValue = strValue.Replace('$', ',');
+                    break;
+                case "632": //Third_Party_Module
+                    strProcessedValue = (strValue == "1") ? "ON" : "OFF";
                     break;
                 case "630": //MF_BSE_STARMF_ONLINE_MODE
                     strProcessedValue = (strValue == "1") ? "ON" : "OFF";

@@ -69,6 +69,8 @@ namespace LORVETRO.NetNetLicenseBL.Tests
 
             Assert.Equal("ON", Find(objVerifier, "BULK_ORDERENTRY_STATUS").FeatureValue);
             Assert.Equal("OFF", Find(objVerifier, "NOTICE_PAGE").FeatureValue);
+            Assert.Equal("Y", Find(objVerifier, "ADVANCE_CHART").FeatureValue);
+            Assert.Equal("0", Find(objVerifier, "FREE_DATA_SOURCE").FeatureValue);
             Assert.Equal("1,2,3,9", Find(objVerifier, "SEONDLEVELAUTH_VENDOR_LIST").FeatureValue);
             Assert.Equal("1,3", Find(objVerifier, "IPO_BID_ENTRY_EXCHANGE_ALLOWED").FeatureValue);
             Assert.EndsWith(",UPIPAYTM,UPIPAYU,UTI,HDFC,ICI", Find(objVerifier, "PG_ALLOWEDBANKS").FeatureValue);
