@@ -16,7 +16,7 @@ namespace LORVETRO.NetNetLicenseBL
     {
         #region class level variables
 
-        private Dictionary<string, string> lstFeatureList=new Dictionary<string, string>();
+        private Dictionary<string, string> dcFeatureNames=new Dictionary<string, string>();
         private string strErrorMessage = string.Empty;
         private string strLicenseExpiryDate = string.Empty;
         private string strMemberName = string.Empty;
@@ -105,10 +105,10 @@ namespace LORVETRO.NetNetLicenseBL
             DataColumn dcColumn4 = new DataColumn("Temp_Expiry Date", typeof(DateTime));
             dtLicenseDetails.Columns.Add(dcColumn4);
 
-            DataColumn dtProduct = new DataColumn("Product", typeof(string));
-            dtProductMACAddress.Columns.Add(dtProduct);
-            DataColumn dtProductMACAdressColumn = new DataColumn("MACAddress", typeof(string));
-            dtProductMACAddress.Columns.Add(dtProductMACAdressColumn);
+            DataColumn dcProductColumn = new DataColumn("Product", typeof(string));
+            dtProductMACAddress.Columns.Add(dcProductColumn);
+            DataColumn dcMACAddressColumn = new DataColumn("MACAddress", typeof(string));
+            dtProductMACAddress.Columns.Add(dcMACAddressColumn);
         }
 
         /// <summary>
@@ -122,147 +122,147 @@ namespace LORVETRO.NetNetLicenseBL
             #region FeatureId
 
 
-            lstFeatureList.Add("514", "Net.Net - Bulk Order Entry");
-            lstFeatureList.Add("515", "Net.Net - Alerts");
-            lstFeatureList.Add("516", "Net.Net - Additional Tab in Net.Net");
-            lstFeatureList.Add("517", "Net.Net - Back Office Link");
-            lstFeatureList.Add("518", "Net.Net - Mail Box");
-            lstFeatureList.Add("519", "Net.Net - Combined Depth");
-            lstFeatureList.Add("520", "Net.Net - Chat Application");
-            lstFeatureList.Add("521", "Net.Net - Addendum & Notices");
-            lstFeatureList.Add("524", "Net.Net - Advance Chart");
-            lstFeatureList.Add("525", "Net.Net - Smart Order Entry");
-            lstFeatureList.Add("526", "Net.Net - News Module");
+            dcFeatureNames.Add("514", "Net.Net - Bulk Order Entry");
+            dcFeatureNames.Add("515", "Net.Net - Alerts");
+            dcFeatureNames.Add("516", "Net.Net - Additional Tab in Net.Net");
+            dcFeatureNames.Add("517", "Net.Net - Back Office Link");
+            dcFeatureNames.Add("518", "Net.Net - Mail Box");
+            dcFeatureNames.Add("519", "Net.Net - Combined Depth");
+            dcFeatureNames.Add("520", "Net.Net - Chat Application");
+            dcFeatureNames.Add("521", "Net.Net - Addendum & Notices");
+            dcFeatureNames.Add("524", "Net.Net - Advance Chart");
+            dcFeatureNames.Add("525", "Net.Net - Smart Order Entry");
+            dcFeatureNames.Add("526", "Net.Net - News Module");
 
-            lstFeatureList.Add("527", "MF - RTA");
-            lstFeatureList.Add("528", "MF - BSE StarMF (Offline Mode)");
-            lstFeatureList.Add("529", "MF - NSE MFSS (Offline Mode)");
-            lstFeatureList.Add("530", "MF - TPIL Data Integration");
-            lstFeatureList.Add("531", "MF - Triggers ");
-            lstFeatureList.Add("532", "MF - Index Trigger");
+            dcFeatureNames.Add("527", "MF - RTA");
+            dcFeatureNames.Add("528", "MF - BSE StarMF (Offline Mode)");
+            dcFeatureNames.Add("529", "MF - NSE MFSS (Offline Mode)");
+            dcFeatureNames.Add("530", "MF - TPIL Data Integration");
+            dcFeatureNames.Add("531", "MF - Triggers ");
+            dcFeatureNames.Add("532", "MF - Index Trigger");
 
-            lstFeatureList.Add("534", "IPO - MIS Reports");
-            lstFeatureList.Add("535", "IPO - Print Utility");
-            lstFeatureList.Add("536", "IPO - Exchange Wise Bid Entry");
-            lstFeatureList.Add("537", "IPO - Bonds ");
-            lstFeatureList.Add("605", "IPO - OFS ");
+            dcFeatureNames.Add("534", "IPO - MIS Reports");
+            dcFeatureNames.Add("535", "IPO - Print Utility");
+            dcFeatureNames.Add("536", "IPO - Exchange Wise Bid Entry");
+            dcFeatureNames.Add("537", "IPO - Bonds ");
+            dcFeatureNames.Add("605", "IPO - OFS ");
 
-            lstFeatureList.Add("539", "PG Aggregators");
-            lstFeatureList.Add("540", "PG Bank List");
+            dcFeatureNames.Add("539", "PG Aggregators");
+            dcFeatureNames.Add("540", "PG Bank List");
 
-            lstFeatureList.Add("541", "DP Bank List");
-            lstFeatureList.Add("543", "Messaging Utility - Channel");
-            lstFeatureList.Add("545", "Messaging Utility - Message Wise");
+            dcFeatureNames.Add("541", "DP Bank List");
+            dcFeatureNames.Add("543", "Messaging Utility - Channel");
+            dcFeatureNames.Add("545", "Messaging Utility - Message Wise");
 
-            lstFeatureList.Add("549", "Password Mailer - PDF Password Protected");
+            dcFeatureNames.Add("549", "Password Mailer - PDF Password Protected");
 
-            lstFeatureList.Add("551", "Web Admin - No of User Admin Allowed");
+            dcFeatureNames.Add("551", "Web Admin - No of User Admin Allowed");
 
-            lstFeatureList.Add("552", "Web Admin - Member Level Default Template");
-            lstFeatureList.Add("553", "Web Admin - Second Level Authentication");
-            lstFeatureList.Add("554", "Web Admin - Second Level Authentication Vendors");
+            dcFeatureNames.Add("552", "Web Admin - Member Level Default Template");
+            dcFeatureNames.Add("553", "Web Admin - Second Level Authentication");
+            dcFeatureNames.Add("554", "Web Admin - Second Level Authentication Vendors");
 
-            lstFeatureList.Add("556", "eBuzz - Channel");
-            lstFeatureList.Add("558", "eBuzz - No of Allowed User Defined Categories");
-            lstFeatureList.Add("561", "eBuzz - Real Time");
-            lstFeatureList.Add("562", "eBuzz - Consolidated EOD");
+            dcFeatureNames.Add("556", "eBuzz - Channel");
+            dcFeatureNames.Add("558", "eBuzz - No of Allowed User Defined Categories");
+            dcFeatureNames.Add("561", "eBuzz - Real Time");
+            dcFeatureNames.Add("562", "eBuzz - Consolidated EOD");
 
-            lstFeatureList.Add("565", "eBuzz - MTM Loss");
-            lstFeatureList.Add("566", "eBuzz - Custom Messages");
-            lstFeatureList.Add("587", "eBuzz - API Encryption Key");
+            dcFeatureNames.Add("565", "eBuzz - MTM Loss");
+            dcFeatureNames.Add("566", "eBuzz - Custom Messages");
+            dcFeatureNames.Add("587", "eBuzz - API Encryption Key");
 
-            lstFeatureList.Add("591", "Web Admin - eCipher");
-            lstFeatureList.Add("592", "Web Admin - CipherGrid");
+            dcFeatureNames.Add("591", "Web Admin - eCipher");
+            dcFeatureNames.Add("592", "Web Admin - CipherGrid");
 
-            lstFeatureList.Add("574", "API Net.Net - Trading");
-            lstFeatureList.Add("575", "API Net.Net - Broadcast");
-            lstFeatureList.Add("576", "API PG");
-            lstFeatureList.Add("577", "API Mutual Fund");
-            lstFeatureList.Add("578", "API IPO");
-            lstFeatureList.Add("579", "FTP Mutual Fund");
-            lstFeatureList.Add("580", "FTP Charts");
+            dcFeatureNames.Add("574", "API Net.Net - Trading");
+            dcFeatureNames.Add("575", "API Net.Net - Broadcast");
+            dcFeatureNames.Add("576", "API PG");
+            dcFeatureNames.Add("577", "API Mutual Fund");
+            dcFeatureNames.Add("578", "API IPO");
+            dcFeatureNames.Add("579", "FTP Mutual Fund");
+            dcFeatureNames.Add("580", "FTP Charts");
 
-            lstFeatureList.Add("582", "Net.Net - Multilingual");
-            lstFeatureList.Add("593", "WEB ADMIN - SMSAPIS");
-            lstFeatureList.Add("581", "Net.Net - Basic");
-            lstFeatureList.Add("583", "MF - Basic");
-            lstFeatureList.Add("584", "IPO - Basic");
-            lstFeatureList.Add("585", "Password Mailer - Basic");
-            lstFeatureList.Add("586", "Web Admin - Basic");
+            dcFeatureNames.Add("582", "Net.Net - Multilingual");
+            dcFeatureNames.Add("593", "WEB ADMIN - SMSAPIS");
+            dcFeatureNames.Add("581", "Net.Net - Basic");
+            dcFeatureNames.Add("583", "MF - Basic");
+            dcFeatureNames.Add("584", "IPO - Basic");
+            dcFeatureNames.Add("585", "Password Mailer - Basic");
+            dcFeatureNames.Add("586", "Web Admin - Basic");
 
-            lstFeatureList.Add("588", "Post Issue Modification");
-            lstFeatureList.Add("590", "IPO Bulk Upload");
+            dcFeatureNames.Add("588", "Post Issue Modification");
+            dcFeatureNames.Add("590", "IPO Bulk Upload");
 
-            lstFeatureList.Add("594", "SMS Based Service - Basic");
-            lstFeatureList.Add("595", "SMS Based Service - Keywords");
+            dcFeatureNames.Add("594", "SMS Based Service - Basic");
+            dcFeatureNames.Add("595", "SMS Based Service - Keywords");
 
-            lstFeatureList.Add("607", "eBuzz - Nesper Alert");
-            lstFeatureList.Add("608", "Net.Net - Event Scanner");
-            lstFeatureList.Add("610", "Net.Net - Disallow Withdrawal From ODIN");
-            lstFeatureList.Add("611", "Net.Net - Dynamic SSO Links");
+            dcFeatureNames.Add("607", "eBuzz - Nesper Alert");
+            dcFeatureNames.Add("608", "Net.Net - Event Scanner");
+            dcFeatureNames.Add("610", "Net.Net - Disallow Withdrawal From ODIN");
+            dcFeatureNames.Add("611", "Net.Net - Dynamic SSO Links");
 
-            lstFeatureList.Add("609", "User Registration");
-            lstFeatureList.Add("613", "Message Scheduler");
+            dcFeatureNames.Add("609", "User Registration");
+            dcFeatureNames.Add("613", "Message Scheduler");
 
-            lstFeatureList.Add("589", "IPO Import Type");
+            dcFeatureNames.Add("589", "IPO Import Type");
 
-            lstFeatureList.Add("596", "API Common - Web mode");
-            lstFeatureList.Add("597", "API Common - Mobile mode");
-            lstFeatureList.Add("598", "API Bonds");
-            lstFeatureList.Add("599", "API DP");
-            lstFeatureList.Add("600", "API Authentication");
-            lstFeatureList.Add("603", "API RMS");
-            lstFeatureList.Add("604", "API USER MGMT");
-            lstFeatureList.Add("606", "API ALLOWED EXCHANGES");
+            dcFeatureNames.Add("596", "API Common - Web mode");
+            dcFeatureNames.Add("597", "API Common - Mobile mode");
+            dcFeatureNames.Add("598", "API Bonds");
+            dcFeatureNames.Add("599", "API DP");
+            dcFeatureNames.Add("600", "API Authentication");
+            dcFeatureNames.Add("603", "API RMS");
+            dcFeatureNames.Add("604", "API USER MGMT");
+            dcFeatureNames.Add("606", "API ALLOWED EXCHANGES");
 
-            lstFeatureList.Add("612", "API MASTERS");
+            dcFeatureNames.Add("612", "API MASTERS");
 
-            lstFeatureList.Add("614", "MTM Loss User Wise Real Time");
-            lstFeatureList.Add("615", "MTM Branch Wise Real Time");
-            lstFeatureList.Add("616", "MTM User Wise Real Time");
-            lstFeatureList.Add("617", "Gross Exposure User Wise Real Time");
-            lstFeatureList.Add("618", "Pre Auto Square Off User Wise Real Time");
-            lstFeatureList.Add("619", "Post Auto Square Off User Wise Real Time");
-            lstFeatureList.Add("601", "CTCL Broadcast");
-            lstFeatureList.Add("602", "FIX Inbound");
-            lstFeatureList.Add("620", "Dealer Wise Real Time Trade Msg");
-            lstFeatureList.Add("621", "Notice Page");
-            lstFeatureList.Add("622", "Market Analytics");
-            lstFeatureList.Add("623", "PMS");
-            lstFeatureList.Add("624", "Funds Transfer from Dealer");
-            lstFeatureList.Add("625", "Manual Recommendation");
-            lstFeatureList.Add("627", "Ebuzz - Funds Transfer Message");
-            lstFeatureList.Add("628", "Ebuzz - Funds Withdrawal Message");
-            lstFeatureList.Add("631", "Recommendation Allowed Exchanges");
-            lstFeatureList.Add("632", "View/Edit Dynamic Links - Third Party Module");
-            lstFeatureList.Add("630", "MF - BSE StarMF (Online Mode)");
-            lstFeatureList.Add("6300", "WAVE - Free Data - Source");
-            lstFeatureList.Add("6301", "WAVE - Call 2 Trade");
-            lstFeatureList.Add("6302", "WAVE - Guest Login");
-            lstFeatureList.Add("6303", "WAVE - Branch Locator");
-            lstFeatureList.Add("6304", "WAVE - Alerts");
-            lstFeatureList.Add("6305", "WAVE - News Module");
-            lstFeatureList.Add("6306", "WAVE - Free Data - Allowed Exchanges");
-            lstFeatureList.Add("6307", "WAVE - Free News");
+            dcFeatureNames.Add("614", "MTM Loss User Wise Real Time");
+            dcFeatureNames.Add("615", "MTM Branch Wise Real Time");
+            dcFeatureNames.Add("616", "MTM User Wise Real Time");
+            dcFeatureNames.Add("617", "Gross Exposure User Wise Real Time");
+            dcFeatureNames.Add("618", "Pre Auto Square Off User Wise Real Time");
+            dcFeatureNames.Add("619", "Post Auto Square Off User Wise Real Time");
+            dcFeatureNames.Add("601", "CTCL Broadcast");
+            dcFeatureNames.Add("602", "FIX Inbound");
+            dcFeatureNames.Add("620", "Dealer Wise Real Time Trade Msg");
+            dcFeatureNames.Add("621", "Notice Page");
+            dcFeatureNames.Add("622", "Market Analytics");
+            dcFeatureNames.Add("623", "PMS");
+            dcFeatureNames.Add("624", "Funds Transfer from Dealer");
+            dcFeatureNames.Add("625", "Manual Recommendation");
+            dcFeatureNames.Add("627", "Ebuzz - Funds Transfer Message");
+            dcFeatureNames.Add("628", "Ebuzz - Funds Withdrawal Message");
+            dcFeatureNames.Add("631", "Recommendation Allowed Exchanges");
+            dcFeatureNames.Add("632", "View/Edit Dynamic Links - Third Party Module");
+            dcFeatureNames.Add("630", "MF - BSE StarMF (Online Mode)");
+            dcFeatureNames.Add("6300", "WAVE - Free Data - Source");
+            dcFeatureNames.Add("6301", "WAVE - Call 2 Trade");
+            dcFeatureNames.Add("6302", "WAVE - Guest Login");
+            dcFeatureNames.Add("6303", "WAVE - Branch Locator");
+            dcFeatureNames.Add("6304", "WAVE - Alerts");
+            dcFeatureNames.Add("6305", "WAVE - News Module");
+            dcFeatureNames.Add("6306", "WAVE - Free Data - Allowed Exchanges");
+            dcFeatureNames.Add("6307", "WAVE - Free News");
 
-            lstFeatureList.Add("634", "EQSIP EQUITY INVESTMENT");
-            lstFeatureList.Add("635", "EQSIP EQUITY WITHDRAWAL");
-            lstFeatureList.Add("636", "EQSIP MF INVESTMENT");
-            lstFeatureList.Add("637", "EQSIP MF WITHDRAWAL");
-            lstFeatureList.Add("638", "EQSIP BASKET INVESTMENT");
-            lstFeatureList.Add("639", "EQSIP BASKET WITHDRAWAL");
-            lstFeatureList.Add("640", "EQSIP MSMQ");
-            lstFeatureList.Add("641", "EQSIP FREQUENCY LIST");
-            lstFeatureList.Add("642", "BOB Fund Hold from PG Admin");
-            lstFeatureList.Add("643", "BOB Auto Fund Hold");
-            lstFeatureList.Add("644", "BOB Stock Hold from PG Admin");
-            lstFeatureList.Add("645", "BOB Auto Stock Hold");
-            lstFeatureList.Add("646", "Risk Profiling");
-            lstFeatureList.Add("647", "MDAAS");
-            lstFeatureList.Add("648", "ODINDatatoTPA");
-            lstFeatureList.Add("650", "ODINFundIntimation");
-            lstFeatureList.Add("649", "Analytics Engine - Basic");
-            lstFeatureList.Add("651", "ODIN Aero - Aero trade for 3rd party info");
+            dcFeatureNames.Add("634", "EQSIP EQUITY INVESTMENT");
+            dcFeatureNames.Add("635", "EQSIP EQUITY WITHDRAWAL");
+            dcFeatureNames.Add("636", "EQSIP MF INVESTMENT");
+            dcFeatureNames.Add("637", "EQSIP MF WITHDRAWAL");
+            dcFeatureNames.Add("638", "EQSIP BASKET INVESTMENT");
+            dcFeatureNames.Add("639", "EQSIP BASKET WITHDRAWAL");
+            dcFeatureNames.Add("640", "EQSIP MSMQ");
+            dcFeatureNames.Add("641", "EQSIP FREQUENCY LIST");
+            dcFeatureNames.Add("642", "BOB Fund Hold from PG Admin");
+            dcFeatureNames.Add("643", "BOB Auto Fund Hold");
+            dcFeatureNames.Add("644", "BOB Stock Hold from PG Admin");
+            dcFeatureNames.Add("645", "BOB Auto Stock Hold");
+            dcFeatureNames.Add("646", "Risk Profiling");
+            dcFeatureNames.Add("647", "MDAAS");
+            dcFeatureNames.Add("648", "ODINDatatoTPA");
+            dcFeatureNames.Add("650", "ODINFundIntimation");
+            dcFeatureNames.Add("649", "Analytics Engine - Basic");
+            dcFeatureNames.Add("651", "ODIN Aero - Aero trade for 3rd party info");
 
 
 
@@ -276,7 +276,7 @@ namespace LORVETRO.NetNetLicenseBL
         private string GetFeatureText(string strFeatureId)
         {
             string strFeatureText = string.Empty;
-            lstFeatureList.TryGetValue(strFeatureId, out strFeatureText);
+            dcFeatureNames.TryGetValue(strFeatureId, out strFeatureText);
             return strFeatureText;
         }
         
@@ -338,7 +338,7 @@ namespace LORVETRO.NetNetLicenseBL
             // licence expiry, and a feature row with the value "1" and the expiry "D".
             string[] strArrLicencseProperties = strLicense.Split(new char[] { '|' });
             string[] strArrKeyValue = null;
-            string MappedConfigKey = string.Empty;
+            string strFeatureValue = string.Empty;
             string strKey = string.Empty;
             string strValue = string.Empty;
             foreach (string strItem in strArrLicencseProperties)
@@ -376,11 +376,9 @@ namespace LORVETRO.NetNetLicenseBL
                     // and expiry of the feature read before it.
                     if (strValue.Contains("#"))
                     {
-                        MappedConfigKey = strValue.Split(new char[] { '#' })[0].Trim();
+                        strFeatureValue = strValue.Split(new char[] { '#' })[0].Trim();
                         strExpiryDate = strValue.Split(new char[] { '#' })[1].Trim();
-                        // The part before '#' is what gets converted into the Feature Value column,
-                        // even though the variable is named MappedConfigKey.
-                        AddFeatureToDataTable(strKey, strExpiryDate, MappedConfigKey);
+                        AddFeatureToDataTable(strKey, strExpiryDate, strFeatureValue);
                     }
                 }
 
