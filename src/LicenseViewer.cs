@@ -356,15 +356,17 @@ namespace LORVETRO.NetNetLicenseBL
               
                 // 501 and 502 are consumed here and are never added as features; 503 to 506 fill
                 // the member fields and the address table.
-                if (strKey == "501" || strKey == "502" || strKey == "503" || strKey == "504" || strKey == "505" || strKey == "506")
+                if (strKey == LicConstants.C_V_LICENSE_KEY || strKey == LicConstants.C_V_LICENSE_MEMBER_CODE
+                    || strKey == LicConstants.C_V_LICENSE_MEMBER_NAME || strKey == LicConstants.C_V_LICENSE_MEMBER_LOCATION
+                    || strKey == LicConstants.C_V_LICENSE_EXPIRYDATE || strKey == LicConstants.C_V_LICENSE_MACADDRESS)
                 {
-                    if (strKey == "503")
+                    if (strKey == LicConstants.C_V_LICENSE_MEMBER_NAME)
                         strMemberName = strValue;
-                    if (strKey == "504")
+                    if (strKey == LicConstants.C_V_LICENSE_MEMBER_LOCATION)
                         strMemberLocation = strValue;
-                    if (strKey == "505")
+                    if (strKey == LicConstants.C_V_LICENSE_EXPIRYDATE)
                         strLicenseExpiryDate = strValue;
-                    if(strKey=="506")
+                    if(strKey==LicConstants.C_V_LICENSE_MACADDRESS)
                         CreateProductMACAddressTable(strValue);
                 }
                 
