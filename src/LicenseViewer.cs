@@ -321,7 +321,7 @@ namespace LORVETRO.NetNetLicenseBL
                 strPassphraseKey = "YOUR_LICENSE_PASSPHRASE";
                 strLicense = Encryption64.Decrypt(licenseText, strPassphraseKey, "");
             }
-            catch (Exception expCipher)
+            catch (Exception)
             {
                 strErrorMessage = "Licence path has not been set.Please contact system administrator";
                 return false;
@@ -401,7 +401,6 @@ namespace LORVETRO.NetNetLicenseBL
             string[] strarrProductWiseMACSet;
             string strProduct;
             string[] strarrMACSet;
-            string  strMACAddress;
             DataRow drNew;
             strarrProductMACAddressSet = strProductMACAddressString.Split(new char[] { '`' });
             foreach (string strProductMACAddressSet in strarrProductMACAddressSet)
@@ -416,9 +415,8 @@ namespace LORVETRO.NetNetLicenseBL
                 foreach (string strMAC in strarrMACSet)
                 {
                     drNew = dtProductMACAddress.NewRow();
-                    strMACAddress=strMAC.Trim();
                     drNew[0] = GetProductName(strProduct);
-                    drNew[1] = strMACAddress.Trim();
+                    drNew[1] = strMAC.Trim();
                     dtProductMACAddress.Rows.Add(drNew);
                 }
             }
@@ -857,9 +855,7 @@ namespace LORVETRO.NetNetLicenseBL
             // Date column.
             drNew[1] = strFeatureExpiryDate.Trim();
             drNew[2] = strFeatureValue;
-            DateTime tempDate;
-            tempDate = DateTime.Parse(strFeatureExpiryDate.Trim());
-            drNew[3] = tempDate;
+            drNew[3] = DateTime.Parse(strFeatureExpiryDate.Trim());
             dtLicenseDetails.Rows.Add(drNew);
         }
 
