@@ -467,9 +467,6 @@ namespace LORVETRO.NetNetLicenseBL
         /// <param name="strOFFValue"></param>
         private void AddToLicensingOFFeatureList(string strFeatureId, string strConfigKey, string strONValue, string strOFFValue, bool IsOverridable = true)
         {
-            string strValue = string.Empty;
-            string strFeatureExpiryDate = string.Empty;
-            string strAdditionalInfo = string.Empty;
             Feature objFeature = default(Feature);
 
             objFeature.MappedConfigKey = strConfigKey;
